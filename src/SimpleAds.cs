@@ -14,7 +14,9 @@ public class SimpleAds : MonoBehaviour {
 
 	public void ShowAd ()
 	{
-	 
+		if (Advertisement.isReady ()) {
+			Advertisement.Show ();
+		}
 	}
 
 	IEnumerator ShowAdWhenReady ()
