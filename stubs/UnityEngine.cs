@@ -81,8 +81,8 @@ namespace UnityEngine {
 		public T GetComponent<T> () => components.OfType<T> ().FirstOrDefault ();
 
 		public void SendMessage (string methodName, object value = null) {
-			foreach (var component in components.ToArray ())
-				if (!destroyed) Engine.Send (component, methodName, value);
+			if (destroyed) return;
+			foreach (var component in components.ToArray ()) Engine.Send (component, methodName, value);
 		}
 	}
 
@@ -105,11 +105,7 @@ namespace UnityEngine {
 		}
 	}
 
-	/// <summary>
-	/// The engine's loop, driven by the example and the tests: each Frame moves Time.time on, sends Start
-	/// to scripts not yet started, then Update, resumes the coroutines that are due, carries out the
-	/// Destroys whose delay has passed and sends OnGUI.
-	/// </summary>
+	// The engine's loop, which the example and the tests drive a frame at a time.
 	public static class Engine {
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, float at, int frame)> coroutines = new ();
 		static int frames;
@@ -128,7 +124,7 @@ namespace UnityEngine {
 			}
 			foreach (var script in Scripts ()) Send (script, "Update");
 			foreach (var c in coroutines.ToArray ())
-				if (c.frame < frames && c.at <= Time.time && !c.owner.gameObject.destroyed) {
+				if (c.frame < frames && c.at <= Time.time) {
 					coroutines.Remove (c);
 					Run (c.owner, c.routine);
 				}

@@ -124,6 +124,8 @@ public class JobTests {
 		a.gameObject.SendMessage ("OnTriggerExit", player);
 		a.gameObject.SendMessage ("OnTriggerEnter", player);
 		Assert.Equal (20, player.gameObject.transform.position.x);
+		b.gameObject.SendMessage ("OnTriggerEnter", player);
+		Assert.Equal (20, player.gameObject.transform.position.x);
 		Engine.Frame (0.4f);
 		c.gameObject.SendMessage ("OnTriggerEnter", player);
 		Assert.Equal (10, player.gameObject.transform.position.x);
