@@ -98,7 +98,7 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component {
 		internal bool started;
 
-		public void StartCoroutine (IEnumerator routine) => Engine.Run (this, routine);
+		public void StartCoroutine (IEnumerator routine) => Engine.Run (routine);
 
 		public static void Destroy (GameObject obj, float t = 0) {
 			obj.destroyAt = Math.Min (obj.destroyAt, Time.time + t);
@@ -107,7 +107,7 @@ namespace UnityEngine {
 
 	// The engine's loop, which the example and the tests drive a frame at a time.
 	public static class Engine {
-		static readonly List<(MonoBehaviour owner, IEnumerator routine, float at, int frame)> coroutines = new ();
+		static readonly List<(IEnumerator routine, float at, int frame)> coroutines = new ();
 		static int frames;
 
 		public static void Clear () {
@@ -126,7 +126,7 @@ namespace UnityEngine {
 			foreach (var c in coroutines.ToArray ())
 				if (c.frame < frames && c.at <= Time.time) {
 					coroutines.Remove (c);
-					Run (c.owner, c.routine);
+					Run (c.routine);
 				}
 			foreach (var obj in GameObject.all) obj.destroyed = obj.destroyAt <= Time.time;
 			GameObject.all.RemoveAll (obj => obj.destroyed);
@@ -138,9 +138,9 @@ namespace UnityEngine {
 
 		// Runs a coroutine to its next yield; after null it resumes the next frame, after a
 		// WaitForSeconds once Time.time has reached its end.
-		internal static void Run (MonoBehaviour owner, IEnumerator routine) {
+		internal static void Run (IEnumerator routine) {
 			if (routine.MoveNext ())
-				coroutines.Add ((owner, routine, routine.Current is WaitForSeconds wait ? wait.until : Time.time, frames));
+				coroutines.Add ((routine, routine.Current is WaitForSeconds wait ? wait.until : Time.time, frames));
 		}
 
 		internal static void Send (Component component, string methodName, object value = null) {
