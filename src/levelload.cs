@@ -8,7 +8,7 @@ public class levelload : MonoBehaviour {
         Application.LoadLevel (index);
     }
 
-    public void NextLevelButton(string SandStorm){
-        Application.LoadLevel (SandStorm);
+    public void NextLevelButton(string sceneName){
+        Application.LoadLevel (sceneName);
     }
 }
