@@ -17,10 +17,10 @@ public class AdManager : MonoBehaviour {
 		}
 		// The loading scene is requested whether or not an ad was ready, so play never stalls
 		// here.
-		StartCoroutine(Example());
+		StartCoroutine(LoadNextScene());
 	}
 
-	IEnumerator Example()
+	IEnumerator LoadNextScene()
 	{
 		// A zero wait still defers the load by at least one frame.
 		yield return new WaitForSeconds(0);

@@ -16,10 +16,10 @@ public class AdManagerRUS : MonoBehaviour {
 			Advertisement.Show ();
 		}
 		// Same flow as AdManager, but it ends in the Russian loading scene.
-		StartCoroutine(Example());
+		StartCoroutine(LoadNextScene());
 	}
 
-	IEnumerator Example()
+	IEnumerator LoadNextScene()
 	{
 		yield return new WaitForSeconds(0);
 		Application.LoadLevel("LoadingScene 1");

@@ -16,10 +16,10 @@ public class RestartX : MonoBehaviour {
 			Advertisement.Show ();
 		}
 		// As in AdManager, LoadingScene loads whether or not an ad was ready.
-		StartCoroutine(Example());
+		StartCoroutine(LoadNextScene());
 	}
 
-	IEnumerator Example()
+	IEnumerator LoadNextScene()
 	{
 		yield return new WaitForSeconds(0);
 		Application.LoadLevel("LoadingScene");

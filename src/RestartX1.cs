@@ -15,10 +15,10 @@ public class RestartX1 : MonoBehaviour {
 		if (Advertisement.isReady()) {
 			Advertisement.Show ();
 		}
-		StartCoroutine(Example());
+		StartCoroutine(LoadNextScene());
 	}
 
-	IEnumerator Example()
+	IEnumerator LoadNextScene()
 	{
 		yield return new WaitForSeconds(0);
 		// Ends in the English menu scene rather than a loading scene.
